@@ -9,6 +9,15 @@ using Random = System.Random;
 
 namespace ETModel
 {
+    [ObjectSystem]
+    public class AdMobComponentAwakeSystem : AwakeSystem<AdMobComponent>
+    {
+        public override void Awake(AdMobComponent self)
+        {
+            self.Awake();
+        }
+    }
+
     /// <summary>
     /// Owns the Pangle ad objects for banner, full-screen and rewarded ads. Each load method only
     /// sends a request. The SDK listener stores the ad it gets and shows it at once, so a load call

@@ -4,6 +4,15 @@ using System;
 
 namespace ETModel
 {
+    [ObjectSystem]
+    public class AudiosComponentAwakeSystem : AwakeSystem<AudiosComponent>
+    {
+        public override void Awake(AudiosComponent self)
+        {
+            self.Awake();
+        }
+    }
+
     /// <summary>
     /// Holds the shared background, button and attack sources, plus the bundle object that every
     /// clip lookup reads from.

@@ -16,8 +16,8 @@ namespace ILRuntime.Runtime.Generated
     {
         /// <summary>
         /// Wires four FightComponent methods and nine public fields to direct handlers. Every field
-        /// gets a boxed getter and setter. All fields except timer also get a copy/assign pair that
-        /// reads and writes stack slots without boxing.
+        /// gets a boxed getter and setter, and also a copy/assign pair that reads and writes stack
+        /// slots without boxing.
         /// </summary>
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
@@ -71,8 +71,7 @@ namespace ILRuntime.Runtime.Generated
             app.RegisterCLRFieldGetter(field, get_Golds_4);
             app.RegisterCLRFieldSetter(field, set_Golds_4);
             app.RegisterCLRFieldBinding(field, CopyToStack_Golds_4, AssignFromStack_Golds_4);
-            // timer gets only the boxed getter and setter, so every interpreted access to it goes
-            // through a boxed float.
+            // timer's copy/assign pair carries the float inline in a Float slot, unboxed.
             field = type.GetField("timer", flag);
             app.RegisterCLRFieldGetter(field, get_timer_5);
             app.RegisterCLRFieldSetter(field, set_timer_5);
@@ -111,6 +110,35 @@ namespace ILRuntime.Runtime.Generated
             __ret->ObjectType = ObjectTypes.Integer;
             __ret->Value = result_of_this_method;
             return __ret + 1;
+        }
+
+        static StackObject* CreateUnit_1(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            // The instance and three arguments take four slots; the void return pops them all.
+            StackObject* __ret = ILIntepreter.Minus(__esp, 4);
+
+            StackObject* ptr_of_this_method;
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            // The float sits inline in its slot's Value bits.
+            System.Single @Xpos = *(float*)&ptr_of_this_method->Value;
+
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            System.Int32 @id = ptr_of_this_method->Value;
+
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 3);
+            // The enum travels as an int; CheckCLRTypes turns it back into a UnitType.
+            ETModel.UnitType @unitType = (ETModel.UnitType)typeof(ETModel.UnitType).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 4);
+            ETModel.FightComponent instance_of_this_method = (ETModel.FightComponent)typeof(ETModel.FightComponent).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+
+            instance_of_this_method.CreateUnit(@unitType, @id, @Xpos);
+
+            return __ret;
         }
 
         static StackObject* RemoveEnemy_2(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
@@ -297,9 +325,24 @@ namespace ILRuntime.Runtime.Generated
         {
             return ((ETModel.FightComponent)o).timer;
         }
+        static unsafe StackObject* CopyToStack_timer_5(ref object o, ILIntepreter __intp, StackObject* __ret, IList<object> __mStack)
+        {
+            var result = ((ETModel.FightComponent)o).timer;
+            // The float's bits are written inline into the slot's Value.
+            __ret->ObjectType = ObjectTypes.Float;
+            *(float*)&__ret->Value = result;
+            return __ret + 1;
+        }
         static void set_timer_5(ref object o, object v)
         {
             ((ETModel.FightComponent)o).timer = (System.Single)v;
+        }
+        static unsafe StackObject* AssignFromStack_timer_5(ref object o, ILIntepreter __intp, StackObject* ptr_of_this_method, IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            System.Single @timer = *(float*)&ptr_of_this_method->Value;
+            ((ETModel.FightComponent)o).timer = timer;
+            return ptr_of_this_method;
         }
 
         static object get_EnemyUnit_6(ref object o)

@@ -1,0 +1,11 @@
+namespace ETModel
+{
+	/// <summary>
+	/// 攻击音效
+	/// </summary>
+	public enum AttackAudio
+	{
+		lightningAttack,
+		StickAttack,
+	}
+}

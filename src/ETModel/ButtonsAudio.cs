@@ -1,0 +1,11 @@
+namespace ETModel
+{
+	/// <summary>
+	/// 按钮音效
+	/// </summary>
+	public enum ButtonsAudio
+	{
+		ButtonAudio,
+		ButtonErrorAudio,
+	}
+}

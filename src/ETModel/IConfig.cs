@@ -1,0 +1,7 @@
+namespace ETModel
+{
+	public interface IConfig
+	{
+		long Id { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace ETModel
+{
+	public interface ILoad : IObjectSystem
+	{
+		void Run(object o);
+	}
+}

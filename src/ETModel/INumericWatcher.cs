@@ -1,0 +1,7 @@
+namespace ETModel
+{
+	public interface INumericWatcher
+	{
+		void Run(long id, int value);
+	}
+}

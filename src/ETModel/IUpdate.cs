@@ -1,0 +1,7 @@
+namespace ETModel
+{
+	public interface IUpdate : IObjectSystem
+	{
+		void Run(object o);
+	}
+}

@@ -1,0 +1,7 @@
+namespace ETModel
+{
+	public enum NumericType
+	{
+		Hp,
+	}
+}

@@ -1,0 +1,13 @@
+// Stand-in for the ILRuntime interpreter: what a stack slot holds.
+namespace ILRuntime.Runtime.Stack
+{
+	public enum ObjectTypes
+	{
+		Null,
+		Integer,
+		Long,
+		Float,
+		Double,
+		Object,
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Pangle ad SDK: answer to an express (banner) ad request.
+using System.Collections.Generic;
+
+namespace ByteDance.Union
+{
+	public interface IExpressAdListener
+	{
+		void OnExpressAdLoad(List<ExpressAd> ads);
+	}
+}

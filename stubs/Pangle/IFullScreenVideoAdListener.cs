@@ -1,0 +1,8 @@
+// Stand-in for the Pangle ad SDK: answer to a full-screen video ad request.
+namespace ByteDance.Union
+{
+	public interface IFullScreenVideoAdListener
+	{
+		void OnFullScreenVideoAdLoad(FullScreenVideoAd ad);
+	}
+}

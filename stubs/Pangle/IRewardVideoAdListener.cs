@@ -1,0 +1,8 @@
+// Stand-in for the Pangle ad SDK: answer to a rewarded video ad request.
+namespace ByteDance.Union
+{
+	public interface IRewardVideoAdListener
+	{
+		void OnRewardVideoAdLoad(RewardVideoAd ad);
+	}
+}

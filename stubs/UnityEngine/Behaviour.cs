@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine: a component that can be switched on and off.
+namespace UnityEngine
+{
+	public class Behaviour : Component
+	{
+		public bool enabled { get; set; } = true;
+	}
+}

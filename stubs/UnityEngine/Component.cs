@@ -1,0 +1,26 @@
+// Stand-in for the Unity engine: a part attached to a GameObject.
+namespace UnityEngine
+{
+	public class Component : Object
+	{
+		public GameObject gameObject { get; internal set; }
+
+		public Transform transform => this.gameObject.transform;
+
+		public override string name
+		{
+			get => this.gameObject.name;
+			set => this.gameObject.name = value;
+		}
+
+		public T GetComponent<T>()
+		{
+			return this.gameObject.GetComponent<T>();
+		}
+
+		internal virtual Component Clone()
+		{
+			return (Component)this.MemberwiseClone();
+		}
+	}
+}

@@ -1,0 +1,23 @@
+// Stand-in for the Unity engine: the console log, written to standard output.
+using System;
+
+namespace UnityEngine
+{
+	public static class Debug
+	{
+		public static void Log(object message)
+		{
+			Console.Out.WriteLine(message);
+		}
+
+		public static void LogWarning(object message)
+		{
+			Console.Out.WriteLine("[Warning] " + message);
+		}
+
+		public static void LogError(object message)
+		{
+			Console.Out.WriteLine("[Error] " + message);
+		}
+	}
+}
