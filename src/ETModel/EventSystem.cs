@@ -21,18 +21,26 @@ namespace ETModel
 
 		public EventSystem()
 		{
-			foreach (Type type in typeof(EventSystem).Assembly.GetTypes())
+			this.Add(typeof(EventSystem).Assembly);
+		}
+
+		/// <summary>
+		/// Learns an assembly's attributed types and its [ObjectSystem] classes; the model's own
+		/// assembly is learnt on creation.
+		/// </summary>
+		public void Add(Assembly assembly)
+		{
+			foreach (Type type in assembly.GetTypes())
 			{
 				foreach (BaseAttribute attribute in type.GetCustomAttributes<BaseAttribute>(false))
 				{
 					GetOrAdd(this.types, attribute.GetType()).Add(type);
 				}
-			}
-
-			foreach (Type type in this.GetTypes(typeof(ObjectSystemAttribute)))
-			{
-				IObjectSystem objectSystem = (IObjectSystem)Activator.CreateInstance(type);
-				GetOrAdd(this.systems, objectSystem.Type()).Add(objectSystem);
+				if (type.IsDefined(typeof(ObjectSystemAttribute), false))
+				{
+					IObjectSystem objectSystem = (IObjectSystem)Activator.CreateInstance(type);
+					GetOrAdd(this.systems, objectSystem.Type()).Add(objectSystem);
+				}
 			}
 		}
 

@@ -48,10 +48,9 @@ namespace ETModel
 
 		private void Add(string assetBundleName, AssetBundle assetBundle)
 		{
-			// 两次异步加载同时进行时只保留先完成的那个
+			// 同一个包的两次异步加载同时进行时，只记录先完成的那次
 			if (this.bundles.ContainsKey(assetBundleName))
 			{
-				assetBundle.Unload(true);
 				return;
 			}
 			this.bundles.Add(assetBundleName, assetBundle);

@@ -3,6 +3,8 @@ namespace ByteDance.Union
 {
 	public interface IFullScreenVideoAdListener
 	{
+		void OnError(int code, string message);
+
 		void OnFullScreenVideoAdLoad(FullScreenVideoAd ad);
 	}
 }

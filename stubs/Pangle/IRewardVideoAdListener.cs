@@ -3,6 +3,8 @@ namespace ByteDance.Union
 {
 	public interface IRewardVideoAdListener
 	{
+		void OnError(int code, string message);
+
 		void OnRewardVideoAdLoad(RewardVideoAd ad);
 	}
 }
