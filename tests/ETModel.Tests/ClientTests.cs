@@ -80,7 +80,7 @@ namespace ETModel.Tests
 				loaded = true;
 			}
 
-			Change();
+			_ = Change();
 			Assert.False(loaded);
 			this.Host.Step();
 			Assert.True(loaded);
@@ -158,7 +158,7 @@ namespace ETModel.Tests
 				}
 			}
 
-			Download();
+			_ = Download();
 			for (int i = 0; i < 500 && error == null; ++i)
 			{
 				Thread.Sleep(10);

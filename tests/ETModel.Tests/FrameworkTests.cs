@@ -107,8 +107,8 @@ namespace ETModel.Tests
 				}
 			}
 
-			Wait();
-			Use();
+			_ = Wait();
+			_ = Use();
 			this.Host.StepSeconds(1.9f);
 			Assert.False(resumed);
 			Assert.Equal(42, result);
