@@ -22,6 +22,7 @@ namespace ETModel
 			Game.Scene.AddComponent<AudiosComponent>();
 			Game.Scene.AddComponent<NumericWatcherComponent>();
 			Game.Scene.AddComponent<AdMobComponent>().Start();
+			Game.Hotfix.RegisterBindings();
 		}
 
 		private void Update()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using ILRuntime.Runtime.Generated;
 using Xunit;
 using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
 
@@ -9,15 +8,14 @@ namespace ETModel.Tests
 {
 	public class HotfixTests : GameTest
 	{
-		private readonly AppDomain app = new AppDomain();
+		private readonly AppDomain app;
 
+		/// <summary>
+		/// The tests play the interpreter through the domain in which Init registered the bindings.
+		/// </summary>
 		public HotfixTests()
 		{
-			ETModel_FightComponent_Binding.Register(this.app);
-			ETModel_EventSystem_Binding.Register(this.app);
-			ETModel_EventProxy_Binding.Register(this.app);
-			ETModel_ErrorCode_Binding.Register(this.app);
-			ETModel_EventAttribute_Binding.Register(this.app);
+			this.app = Game.Hotfix.AppDomain;
 		}
 
 		[Fact]
