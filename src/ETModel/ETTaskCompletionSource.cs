@@ -48,11 +48,6 @@ namespace ETModel
 			return this.TryComplete(ExceptionDispatchInfo.Capture(e));
 		}
 
-		public bool TrySetCanceled()
-		{
-			return this.TrySetCanceled(new OperationCanceledException());
-		}
-
 		public bool TrySetCanceled(OperationCanceledException e)
 		{
 			return this.TryComplete(ExceptionDispatchInfo.Capture(e));

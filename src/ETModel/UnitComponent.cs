@@ -7,13 +7,10 @@ namespace ETModel
 	/// </summary>
 	public class UnitComponent : Component
 	{
-		public static UnitComponent Instance { get; private set; }
-
 		private readonly Dictionary<long, Unit> idUnits = new Dictionary<long, Unit>();
 
 		public void Awake()
 		{
-			Instance = this;
 		}
 
 		public void Add(Unit unit)
@@ -49,7 +46,6 @@ namespace ETModel
 				unit.Dispose();
 			}
 			this.idUnits.Clear();
-			Instance = null;
 		}
 	}
 }

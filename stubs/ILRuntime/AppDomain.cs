@@ -55,7 +55,7 @@ namespace ILRuntime.Runtime.Enviorment
 			{
 				esp = Lay(esp, mStack, args[i]);
 			}
-			esp = redirection(new ILIntepreter(this), esp, mStack, new CLRMethod(method), isNewObj);
+			esp = redirection(new ILIntepreter(this), esp, mStack, new CLRMethod(), isNewObj);
 			Type type = isNewObj ? method.DeclaringType : ((MethodInfo)method).ReturnType;
 			return type == typeof(void) ? null : type.CheckCLRTypes(StackObject.ToObject(esp - 1, this, mStack));
 		}
@@ -98,17 +98,9 @@ namespace ILRuntime.Runtime.Enviorment
 					esp->ObjectType = ObjectTypes.Integer;
 					esp->Value = Convert.ToInt32(value);
 					return esp + 1;
-				case long l:
-					esp->ObjectType = ObjectTypes.Long;
-					*(long*)&esp->Value = l;
-					return esp + 1;
 				case float f:
 					esp->ObjectType = ObjectTypes.Float;
 					*(float*)&esp->Value = f;
-					return esp + 1;
-				case double d:
-					esp->ObjectType = ObjectTypes.Double;
-					*(double*)&esp->Value = d;
 					return esp + 1;
 				default:
 					return ILIntepreter.PushObject(esp, mStack, value);

@@ -1,15 +1,7 @@
-// Stand-in for the ILRuntime interpreter: the host method a redirection serves.
-using System.Reflection;
-
+// Stand-in for the ILRuntime interpreter: the host method a redirection serves (the bindings only pass it on).
 namespace ILRuntime.CLR.Method
 {
 	public class CLRMethod
 	{
-		public CLRMethod(MethodBase method)
-		{
-			this.Method = method;
-		}
-
-		public MethodBase Method { get; }
 	}
 }

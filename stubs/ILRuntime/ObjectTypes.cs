@@ -5,9 +5,7 @@ namespace ILRuntime.Runtime.Stack
 	{
 		Null,
 		Integer,
-		Long,
 		Float,
-		Double,
 		Object,
 	}
 }

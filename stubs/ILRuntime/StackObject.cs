@@ -1,4 +1,4 @@
-// Stand-in for the ILRuntime interpreter: one stack slot; a long or double spans Value and ValueLow.
+// Stand-in for the ILRuntime interpreter: one stack slot; an int or float sits inline in Value.
 using System.Collections.Generic;
 
 namespace ILRuntime.Runtime.Stack
@@ -7,7 +7,6 @@ namespace ILRuntime.Runtime.Stack
 	{
 		public ObjectTypes ObjectType;
 		public int Value;
-		public int ValueLow;
 
 		public static unsafe object ToObject(StackObject* esp, Enviorment.AppDomain domain, IList<object> mStack)
 		{
@@ -15,12 +14,8 @@ namespace ILRuntime.Runtime.Stack
 			{
 				case ObjectTypes.Integer:
 					return esp->Value;
-				case ObjectTypes.Long:
-					return *(long*)&esp->Value;
 				case ObjectTypes.Float:
 					return *(float*)&esp->Value;
-				case ObjectTypes.Double:
-					return *(double*)&esp->Value;
 				case ObjectTypes.Object:
 					return mStack[esp->Value];
 				default:

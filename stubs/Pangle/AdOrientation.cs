@@ -4,6 +4,5 @@ namespace ByteDance.Union
 	public enum AdOrientation
 	{
 		Horizontal,
-		Vertical,
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Pangle ad SDK: what every loaded (blank) ad shares: download listener, media extra info, disposal.
+// Stand-in for the Pangle ad SDK: what every loaded (blank) ad shares: media extra info, disposal; it downloads nothing.
 using System;
 using System.Collections.Generic;
 
@@ -7,11 +7,9 @@ namespace ByteDance.Union
 	public abstract class BlankAd
 	{
 		public bool Disposed { get; private set; }
-		public IAppDownloadListener DownloadListener { get; private set; }
 
 		public void SetDownloadListener(IAppDownloadListener listener, bool callbackOnMainThread)
 		{
-			this.DownloadListener = listener;
 		}
 
 		public Dictionary<string, string> GetMediaExtraInfo()

@@ -13,7 +13,6 @@ namespace ByteDance.Union
 		}
 
 		public IExpressAdInteractionListener InteractionListener { get; private set; }
-		public int SlideIntervalTime { get; private set; }
 
 		public void SetExpressInteractionListener(IExpressAdInteractionListener listener, bool callbackOnMainThread)
 		{
@@ -22,7 +21,6 @@ namespace ByteDance.Union
 
 		public void SetSlideIntervalTime(int milliseconds)
 		{
-			this.SlideIntervalTime = milliseconds;
 		}
 
 		public override void Dispose()

@@ -4,7 +4,6 @@ namespace ByteDance.Union
 	public sealed class RewardVideoAd : BlankAd
 	{
 		public IRewardAdInteractionListener InteractionListener { get; private set; }
-		public IRewardAdInteractionListener AgainInteractionListener { get; private set; }
 
 		public void SetRewardAdInteractionListener(IRewardAdInteractionListener listener, bool callbackOnMainThread)
 		{
@@ -13,7 +12,6 @@ namespace ByteDance.Union
 
 		public void SetAgainRewardAdInteractionListener(IRewardAdInteractionListener listener, bool callbackOnMainThread)
 		{
-			this.AgainInteractionListener = listener;
 		}
 
 		public void ShowRewardVideoAd()

@@ -18,15 +18,6 @@ namespace UnityEngine
 		{
 		}
 
-		public T Call<T>(string methodName, params object[] args)
-		{
-			return default;
-		}
-
-		public void Call(string methodName, params object[] args)
-		{
-		}
-
 		public T GetStatic<T>(string fieldName)
 		{
 			return default;

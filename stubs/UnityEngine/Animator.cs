@@ -6,7 +6,6 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		private Dictionary<string, bool> bools = new Dictionary<string, bool>();
-		private Dictionary<string, float> floats = new Dictionary<string, float>();
 		private string state = "Idle";
 
 		public void SetBool(string name, bool value)
@@ -21,12 +20,6 @@ namespace UnityEngine
 
 		public void SetFloat(string name, float value)
 		{
-			this.floats[name] = value;
-		}
-
-		public float GetFloat(string name)
-		{
-			return this.floats.GetValueOrDefault(name);
 		}
 
 		public void Play(string stateName)
@@ -43,7 +36,6 @@ namespace UnityEngine
 		{
 			Animator clone = (Animator)base.Clone();
 			clone.bools = new Dictionary<string, bool>(this.bools);
-			clone.floats = new Dictionary<string, float>(this.floats);
 			return clone;
 		}
 	}

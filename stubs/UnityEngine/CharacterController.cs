@@ -3,10 +3,9 @@ namespace UnityEngine
 {
 	public class CharacterController : Component
 	{
-		public CollisionFlags Move(Vector3 motion)
+		public void Move(Vector3 motion)
 		{
 			this.transform.position += motion;
-			return CollisionFlags.None;
 		}
 	}
 }

@@ -17,9 +17,5 @@ namespace UnityEngine
 		}
 
 		public static Color green => new Color(0, 1, 0);
-		public static Color red => new Color(1, 0, 0);
-		public static Color white => new Color(1, 1, 1);
-		public static Color yellow => new Color(1, 0.92156863f, 0.015686275f);
-		public static Color black => new Color(0, 0, 0);
 	}
 }

@@ -13,11 +13,6 @@ namespace UnityEngine
 			set => this.gameObject.name = value;
 		}
 
-		public T GetComponent<T>()
-		{
-			return this.gameObject.GetComponent<T>();
-		}
-
 		internal virtual Component Clone()
 		{
 			return (Component)this.MemberwiseClone();

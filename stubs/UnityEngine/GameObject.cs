@@ -9,10 +9,6 @@ namespace UnityEngine
 		internal static readonly List<GameObject> roots = new List<GameObject>();
 		internal readonly List<Component> components = new List<Component>();
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name) : this(name, true)
 		{
 		}
@@ -31,14 +27,7 @@ namespace UnityEngine
 
 		public int layer { get; set; }
 
-		public bool activeSelf { get; private set; } = true;
-
 		public Transform transform => (Transform)this.components[0];
-
-		public void SetActive(bool value)
-		{
-			this.activeSelf = value;
-		}
 
 		public T AddComponent<T>() where T : Component
 		{
@@ -78,20 +67,11 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			int slash = name.IndexOf('/');
 			foreach (GameObject gameObject in Live())
 			{
-				if (slash < 0 && gameObject.name == name)
+				if (gameObject.name == name)
 				{
 					return gameObject;
-				}
-				if (slash >= 0 && gameObject.name == name.Substring(0, slash))
-				{
-					Transform found = gameObject.transform.Find(name.Substring(slash + 1));
-					if (found != null)
-					{
-						return found.gameObject;
-					}
 				}
 			}
 			return null;
@@ -137,7 +117,7 @@ namespace UnityEngine
 		/// <summary>Takes the object (and so its children) out of the live scene.</summary>
 		internal void Detach()
 		{
-			Transform parent = this.transform.parent;
+			Transform parent = this.transform.parentTransform;
 			if (parent == null)
 			{
 				roots.Remove(this);
@@ -151,7 +131,7 @@ namespace UnityEngine
 
 		internal GameObject CloneTree()
 		{
-			GameObject clone = new GameObject(this.name, false) { tag = this.tag, layer = this.layer, activeSelf = this.activeSelf };
+			GameObject clone = new GameObject(this.name, false) { tag = this.tag, layer = this.layer };
 			clone.components.Clear();
 			foreach (Component component in this.components)
 			{

@@ -9,11 +9,6 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object
 		{
-			return Instantiate(original, null);
-		}
-
-		public static T Instantiate<T>(T original, Transform parent) where T : Object
-		{
 			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
 			if (source == null)
 			{
@@ -23,7 +18,7 @@ namespace UnityEngine
 			}
 			GameObject clone = source.CloneTree();
 			clone.name = source.name + "(Clone)";
-			clone.transform.SetParent(parent);
+			clone.transform.SetParent(null);
 			clone.RunAwake();
 			if (original is Component component)
 			{
@@ -58,15 +53,6 @@ namespace UnityEngine
 				}
 			}
 			return found.ToArray();
-		}
-
-		public static void DontDestroyOnLoad(Object target)
-		{
-		}
-
-		public override string ToString()
-		{
-			return $"{this.name} ({this.GetType().FullName})";
 		}
 	}
 }

@@ -27,10 +27,6 @@ namespace UnityEngine
 			File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
 		}
 
-		public static void Save()
-		{
-		}
-
 		private static Dictionary<string, int> Read()
 		{
 			return File.Exists(FilePath) ? JsonSerializer.Deserialize<Dictionary<string, int>>(File.ReadAllText(FilePath)) : new Dictionary<string, int>();

@@ -22,17 +22,12 @@ namespace UnityEngine
 
 		public static Quaternion LookRotation(Vector3 forward)
 		{
-			return LookRotation(forward, Vector3.up);
-		}
-
-		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
-		{
 			Vector3 f = forward.normalized;
 			if (f == Vector3.zero)
 			{
 				return identity;
 			}
-			Vector3 r = Vector3.Cross(upwards, f);
+			Vector3 r = Vector3.Cross(Vector3.up, f);
 			if (r.sqrMagnitude < 1e-10f)
 			{
 				r = Vector3.Cross(Math.Abs(f.z) < 0.9f ? Vector3.forward : Vector3.right, f);
@@ -66,15 +61,6 @@ namespace UnityEngine
 			Vector3 qv = new Vector3(q.x, q.y, q.z);
 			Vector3 t = Vector3.Cross(qv, v) * 2;
 			return v + t * q.w + Vector3.Cross(qv, t);
-		}
-
-		public static Quaternion operator *(Quaternion a, Quaternion b)
-		{
-			return new Quaternion(
-				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
-				a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
-				a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
-				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
 		}
 	}
 }

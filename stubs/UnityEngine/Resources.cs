@@ -8,20 +8,12 @@ namespace UnityEngine
 	{
 		public static Object Load(string path)
 		{
-			foreach (string extension in new[] { ".txt", ".json", ".bytes" })
+			string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
+			if (!File.Exists(file))
 			{
-				string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + extension);
-				if (File.Exists(file))
-				{
-					return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
-				}
+				return null;
 			}
-			return null;
-		}
-
-		public static T Load<T>(string path) where T : Object
-		{
-			return Load(path) as T;
+			return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
 		}
 	}
 }

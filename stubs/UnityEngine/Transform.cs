@@ -12,17 +12,7 @@ namespace UnityEngine
 
 		public Quaternion rotation { get; set; } = Quaternion.identity;
 
-		public Vector3 localScale { get; set; } = Vector3.one;
-
 		public Vector3 forward => this.rotation * Vector3.forward;
-
-		public Transform parent
-		{
-			get => this.parentTransform;
-			set => this.SetParent(value);
-		}
-
-		public int childCount => this.children.Count;
 
 		public void SetParent(Transform parent)
 		{
@@ -45,23 +35,9 @@ namespace UnityEngine
 			}
 		}
 
-		public Transform GetChild(int index)
-		{
-			return this.children[index];
-		}
-
 		public Transform Find(string name)
 		{
-			Transform current = this;
-			foreach (string part in name.Split('/'))
-			{
-				current = current.children.Find(child => child.name == part);
-				if (current == null)
-				{
-					return null;
-				}
-			}
-			return current;
+			return this.children.Find(child => child.name == name);
 		}
 
 		public void SetAsFirstSibling()

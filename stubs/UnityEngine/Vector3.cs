@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: 3D vector maths.
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -18,12 +17,9 @@ namespace UnityEngine
 		}
 
 		public static Vector3 zero => new Vector3(0, 0, 0);
-		public static Vector3 one => new Vector3(1, 1, 1);
 		public static Vector3 forward => new Vector3(0, 0, 1);
 		public static Vector3 back => new Vector3(0, 0, -1);
 		public static Vector3 up => new Vector3(0, 1, 0);
-		public static Vector3 down => new Vector3(0, -1, 0);
-		public static Vector3 left => new Vector3(-1, 0, 0);
 		public static Vector3 right => new Vector3(1, 0, 0);
 
 		public float sqrMagnitude => this.x * this.x + this.y * this.y + this.z * this.z;
@@ -46,9 +42,7 @@ namespace UnityEngine
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-		public static Vector3 operator -(Vector3 a) => new Vector3(-a.x, -a.y, -a.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-		public static Vector3 operator *(float d, Vector3 a) => a * d;
 		public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
 
 		// Approximate equality, as Unity does.
@@ -58,10 +52,5 @@ namespace UnityEngine
 		public bool Equals(Vector3 other) => this.x == other.x && this.y == other.y && this.z == other.z;
 		public override bool Equals(object obj) => obj is Vector3 v && this.Equals(v);
 		public override int GetHashCode() => HashCode.Combine(this.x, this.y, this.z);
-
-		public override string ToString()
-		{
-			return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", this.x, this.y, this.z);
-		}
 	}
 }

@@ -4,6 +4,5 @@ namespace UnityEngine
 {
 	public struct jvalue
 	{
-		public System.IntPtr l;
 	}
 }

@@ -50,7 +50,7 @@ namespace ETModel.Tests
 			UI ui = ComponentFactory.Create<UI, string, GameObject>("UILobby", gameObject);
 			uiComponent.Add(ui);
 			Assert.Same(ui, uiComponent.Get("UILobby"));
-			Assert.Same(GameObject.Find("Global/UICamera").GetComponent<Camera>(), gameObject.GetComponent<Canvas>().worldCamera);
+			Assert.Same(Component.Global.transform.Find("UICamera").gameObject.GetComponent<Camera>(), gameObject.GetComponent<Canvas>().worldCamera);
 			Assert.Equal(LayerNames.GetLayerInt(LayerNames.UI), gameObject.layer);
 
 			UI start = ui.Get("Start");
@@ -94,8 +94,8 @@ namespace ETModel.Tests
 		{
 			HpProbe.Runs.Clear();
 			Game.EventSystem.Add(typeof(HpProbe).Assembly);
-			Game.EventSystem.Load();
 			NumericWatcherComponent watchers = Game.Scene.GetComponent<NumericWatcherComponent>();
+			watchers.Load();
 			watchers.Run(NumericType.Hp, 7, 50);
 			watchers.Run((NumericType)99, 7, 60);
 			Assert.Equal(new[] { "7:50" }, HpProbe.Runs);
@@ -104,10 +104,10 @@ namespace ETModel.Tests
 		[Fact]
 		public void ButtonClickRunsTheAddedAction()
 		{
-			Button button = new GameObject("Button").AddComponent<Button>();
+			Button.ButtonClickedEvent onClick = new Button.ButtonClickedEvent();
 			int clicks = 0;
-			button.onClick.Add(() => clicks++);
-			button.onClick.Invoke();
+			onClick.Add(() => clicks++);
+			onClick.Invoke();
 			Assert.Equal(1, clicks);
 		}
 

@@ -145,7 +145,7 @@ namespace ETModel.Tests
 
 			ETTaskCompletionSource<int> tcs = new ETTaskCompletionSource<int>();
 			Assert.False(tcs.Task.IsCompleted);
-			Assert.True(tcs.TrySetCanceled());
+			Assert.True(tcs.TrySetCanceled(new OperationCanceledException()));
 			Assert.False(tcs.TrySetResult(1));
 			Assert.Throws<OperationCanceledException>(() => tcs.Task.GetResult());
 		}

@@ -10,11 +10,6 @@ namespace UnityEngine.Events
 			this.listeners += call;
 		}
 
-		public void RemoveListener(UnityAction call)
-		{
-			this.listeners -= call;
-		}
-
 		public void Invoke()
 		{
 			this.listeners?.Invoke();
