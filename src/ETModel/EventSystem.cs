@@ -17,6 +17,8 @@ namespace ETModel
 
 		private readonly List<Component> updates = new List<Component>();
 
+		private readonly List<Component> loaders = new List<Component>();
+
 		public EventSystem()
 		{
 			this.Add(typeof(EventSystem).Assembly);
@@ -74,13 +76,18 @@ namespace ETModel
 		}
 
 		/// <summary>
-		/// A new component joins the Update list when its type has an Update system.
+		/// A new component joins the Update and Load lists when its type has such a system.
 		/// </summary>
 		public void Add(Component component)
 		{
-			if (this.GetSystems(component).Exists(s => s is IUpdate))
+			List<IObjectSystem> list = this.GetSystems(component);
+			if (list.Exists(s => s is IUpdate))
 			{
 				this.updates.Add(component);
+			}
+			if (list.Exists(s => s is ILoad))
+			{
+				this.loaders.Add(component);
 			}
 		}
 
@@ -114,8 +121,18 @@ namespace ETModel
 		/// </summary>
 		public void Update()
 		{
-			this.updates.RemoveAll(c => c.IsDisposed);
-			foreach (Component component in this.updates.ToArray())
+			this.Run<IUpdate>(this.updates, (s, c) => s.Run(c));
+		}
+
+		public void Load()
+		{
+			this.Run<ILoad>(this.loaders, (s, c) => s.Run(c));
+		}
+
+		private void Run<S>(List<Component> components, Action<S, Component> run) where S : class
+		{
+			components.RemoveAll(c => c.IsDisposed);
+			foreach (Component component in components.ToArray())
 			{
 				if (component.IsDisposed)
 				{
@@ -125,7 +142,10 @@ namespace ETModel
 				{
 					try
 					{
-						(objectSystem as IUpdate)?.Run(component);
+						if (objectSystem is S s)
+						{
+							run(s, component);
+						}
 					}
 					catch (Exception e)
 					{

@@ -94,8 +94,8 @@ namespace ETModel.Tests
 		{
 			HpProbe.Runs.Clear();
 			Game.EventSystem.Add(typeof(HpProbe).Assembly);
+			Game.EventSystem.Load();
 			NumericWatcherComponent watchers = Game.Scene.GetComponent<NumericWatcherComponent>();
-			watchers.Load();
 			watchers.Run(NumericType.Hp, 7, 50);
 			watchers.Run((NumericType)99, 7, 60);
 			Assert.Equal(new[] { "7:50" }, HpProbe.Runs);
