@@ -245,9 +245,9 @@ namespace ETModel
                 case 2:
 
                     //播放移动音效
-                    if (m_Audio.clip != null)
+                    if (m_Audio.clip != null && m_Audio.isPlaying)
                     {
-                        // If a run clip is already assigned, leave the source alone so repeated
+                        // If a run clip is already playing, leave the source alone so repeated
                         // move calls don't restart the loop.
                         if (m_Audio.clip.name == RunAudio.HorseRun.ToString() || m_Audio.clip.name == RunAudio.NoHorseRun.ToString())
                         {

@@ -379,7 +379,7 @@ namespace ETModel
 
             this.HeroUnitId = 1001;
             this.EnemyUnitId = 2001;
-            this.BossUnitId = 30001;
+            this.BossUnitId = 3001;
 
             // These loops dereference every entry, so the lists must hold no nulls here.
             for (int i = 0; i < HeroUnit.Count; i++)

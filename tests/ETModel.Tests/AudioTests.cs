@@ -70,9 +70,10 @@ namespace ETModel.Tests
 			this.audios.PlayUnitSouse(unit, 2);
 			Assert.True(source.loop);
 			Assert.True(source.isPlaying);
-			source.Stop();
-			this.audios.PlayUnitSouse(unit, 2);
+			this.audios.PlayUnitSouse(unit, 9);
 			Assert.False(source.isPlaying);
+			this.audios.PlayUnitSouse(unit, 2);
+			Assert.True(source.isPlaying);
 			this.audios.PlayUnitSouse(unit, 1);
 			Assert.False(source.loop);
 		}

@@ -252,6 +252,7 @@ namespace ETModel.Tests
 			Game.Scene.RemoveComponent<FightComponent>();
 			Assert.True(last.IsDisposed);
 			Assert.Empty(fight.EnemyUnit);
+			Assert.Equal(3001, fight.BossUnitId);
 			Assert.Null(GameObject.Find(lastObject.name));
 		}
 	}
