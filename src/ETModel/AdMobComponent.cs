@@ -123,10 +123,8 @@ namespace ETModel
                 height = (width / 600) * 90;
             }
 
-            string adsRit = ExpressBannerAdID;
-
             AdSlot adSlot = new AdSlot.Builder()
-                .SetCodeId(adsRit)
+                .SetCodeId(ExpressBannerAdID)
                 .SetExpressViewAcceptedSize(600, 90)
                 .SetSupportDeepLink(true)
                 .SetImageAcceptedSize(600, 90)
@@ -221,9 +219,8 @@ namespace ETModel
                 rewardAd = null;
             }
 
-            string AndroidSlotID = ExpressRewardAdID;
             AdSlot adSlot = new AdSlot.Builder()
-                .SetCodeId(AndroidSlotID)
+                .SetCodeId(ExpressRewardAdID)
                 .SetSupportDeepLink(true)
                 .SetImageAcceptedSize(Screen.width, Screen.height)
                 .SetUserID("user123")
@@ -261,8 +258,7 @@ namespace ETModel
             }
 
             AndroidJavaClass mSplashAdManagerClass = new AndroidJavaClass("com.bytedance.android.SplashAdManager");
-            AndroidJavaObject SplashAdManager = mSplashAdManagerClass.CallStatic<AndroidJavaObject>("getSplashAdManager");
-            mSplashAdManager = SplashAdManager;
+            mSplashAdManager = mSplashAdManagerClass.CallStatic<AndroidJavaObject>("getSplashAdManager");
             return mSplashAdManager;
         }
 
@@ -305,8 +301,7 @@ namespace ETModel
             }
 
             AndroidJavaClass mNativeAdManagerClass = new AndroidJavaClass("com.bytedance.android.NativeAdManager");
-            AndroidJavaObject nativeAdManager = mNativeAdManagerClass.CallStatic<AndroidJavaObject>("getNativeAdManager");
-            mNativeAdManager = nativeAdManager;
+            mNativeAdManager = mNativeAdManagerClass.CallStatic<AndroidJavaObject>("getNativeAdManager");
             return mNativeAdManager;
         }
 
@@ -335,7 +330,7 @@ namespace ETModel
         /// Passed as the callbackOnMainThread argument of every SDK load and listener registration
         /// in this class.
         /// </summary>
-        public static System.Boolean callbackOnMainThread = true;
+        public static bool callbackOnMainThread = true;
 
 
         #region 回调
@@ -374,7 +369,7 @@ namespace ETModel
                         // Feed ads get their listeners here. The banner gets its download listener
                         // in ShowExpressBannerAd instead.
                         case 0: //FeedList
-                            adMobComponent.mExpressFeedad = (ExpressAd) iterator.Current;
+                            adMobComponent.mExpressFeedad = iterator.Current;
                             adMobComponent.mExpressFeedad.SetExpressInteractionListener(
                                 new ExpressAdInteractionListener(adMobComponent,0), callbackOnMainThread);
                             adMobComponent.mExpressFeedad.SetDownloadListener(new AppDownloadListener(adMobComponent),
@@ -382,10 +377,10 @@ namespace ETModel
 
                             break;
                         case 1: //BannerList
-                            adMobComponent.mExpressBannerAd = (ExpressAd) iterator.Current;
+                            adMobComponent.mExpressBannerAd = iterator.Current;
                             break;
                         case 2: //InstertitalList
-                            adMobComponent.mExpressInterstitialAd = (ExpressAd) iterator.Current;
+                            adMobComponent.mExpressInterstitialAd = iterator.Current;
                             break;
                     }
                 }
@@ -606,9 +601,8 @@ namespace ETModel
                 // and error, is attached only when this callback runs on the main thread.
                 if (Thread.CurrentThread.ManagedThreadId == mainThreadId)
                 {
-                    if (Thread.CurrentThread.ManagedThreadId == mainThreadId)
-                        ad.SetRewardAdInteractionListener(new RewardAdInteractionListener(adMobComponent),
-                            callbackOnMainThread);
+                    ad.SetRewardAdInteractionListener(new RewardAdInteractionListener(adMobComponent),
+                        callbackOnMainThread);
                 }
 
                 // Separate listener for the SDK's replay ("again") flow. All its handlers are

@@ -15,9 +15,7 @@ namespace ETModel
             {
                 ReferenceCollector audioComponents = audiosComponent.Audio.GetComponent<ReferenceCollector>();
 
-                AudioClip audioClips = audioComponents.Get<AudioClip>(AudioName);
-
-                return audioClips;
+                return audioComponents.Get<AudioClip>(AudioName);
             }
             catch (Exception e)
             {

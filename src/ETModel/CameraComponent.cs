@@ -31,7 +31,7 @@ namespace ETModel
 			float standardWidth = 1080f;
 			float standardHeight = 2340f;
 
-			float width = Screen.width* 1f;
+			float width = Screen.width;
 			float height = Screen.height;
 			float realRate = width / height;
 

@@ -17,8 +17,7 @@ namespace ETModel
         [DebuggerHidden]
         public static AsyncETTaskMethodBuilder Create()
         {
-            AsyncETTaskMethodBuilder builder = new AsyncETTaskMethodBuilder();
-            return builder;
+            return new AsyncETTaskMethodBuilder();
         }
 
         [DebuggerHidden]

@@ -302,7 +302,7 @@ namespace ETModel
         /// <param name="Xpos">生成位置</param>
         public void CreateUnit(UnitType unitType, int id, float Xpos)
         {
-            Unit unit = UnitFactory.Create(unitType, id, Xpos);
+            UnitFactory.Create(unitType, id, Xpos);
         }
 
         /// <summary>

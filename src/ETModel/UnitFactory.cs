@@ -45,7 +45,7 @@ namespace ETModel
             {
 				fightComponent.EnemyUnit.Add(unit);
                 int distance1 = RandomHelper.RandomNumber(-6, 6);
-                Vector3 pos = new Vector3((float)distance1, 0, 34);
+                Vector3 pos = new Vector3(distance1, 0, 34);
                 //生成特效
                 Effect effect;
                 // Config ids above 3000 are bosses. Gold is based on fightComponent.EnemyUnitId,
