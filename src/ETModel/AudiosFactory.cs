@@ -13,9 +13,9 @@ namespace ETModel
             // The caller then gets a null clip.
             try
             {
-                ReferenceCollector audioComponents = audiosComponent.Audio.GetComponent<ReferenceCollector>();
+                ReferenceCollector referenceCollector = audiosComponent.Audio.GetComponent<ReferenceCollector>();
 
-                return audioComponents.Get<AudioClip>(AudioName);
+                return referenceCollector.Get<AudioClip>(AudioName);
             }
             catch (Exception e)
             {

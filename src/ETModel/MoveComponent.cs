@@ -192,7 +192,7 @@ namespace ETModel
             if(this.unit.unitType == UnitType.Hero)
             {
                 var enemyUnits = this.fightComponent.EnemyUnit;          //寻找范围内最近的敌人
-                Unit units = null;
+                Unit nearest = null;
                 float dis = 100.0f;
                 if (enemyUnits.Count > 0)
                 {
@@ -200,17 +200,17 @@ namespace ETModel
                     {
                         if ((this.unit.Position - enemyUnits[i].Position).magnitude < dis)
                         {
-                            units = enemyUnits[i];
+                            nearest = enemyUnits[i];
                             dis = (this.unit.Position - enemyUnits[i].Position).magnitude;
                         }
                     }
                 }
-				return units;
+				return nearest;
 			}
             else if (this.unit.unitType == UnitType.Enemy)
             {
                 var heroUnits = this.fightComponent.HeroUnit;       //寻找范围内敌人
-                Unit units = null;
+                Unit nearest = null;
                 float dis = 5.0f;
                 if (heroUnits.Count > 0)
                 {
@@ -218,12 +218,12 @@ namespace ETModel
                     {
                         if ((this.unit.Position - heroUnits[i].Position).magnitude < dis)
                         {
-                            units = heroUnits[i];
+                            nearest = heroUnits[i];
                             dis = (this.unit.Position - heroUnits[i].Position).magnitude;
                         }
                     }
                 }
-				return units;
+				return nearest;
             }
 			return null;     
 		}

@@ -44,8 +44,8 @@ namespace ETModel
 			if(unitType==UnitType.Enemy)             //enemy
             {
 				fightComponent.EnemyUnit.Add(unit);
-                int distance1 = RandomHelper.RandomNumber(-6, 6);
-                Vector3 pos = new Vector3(distance1, 0, 34);
+                int x = RandomHelper.RandomNumber(-6, 6);
+                Vector3 pos = new Vector3(x, 0, 34);
                 //生成特效
                 Effect effect;
                 // Config ids above 3000 are bosses. Gold is based on fightComponent.EnemyUnitId,
