@@ -125,9 +125,9 @@ namespace ETModel
 
             AdSlot adSlot = new AdSlot.Builder()
                 .SetCodeId(ExpressBannerAdID)
-                .SetExpressViewAcceptedSize(600, 90)
+                .SetExpressViewAcceptedSize(width, height)
                 .SetSupportDeepLink(true)
-                .SetImageAcceptedSize(600, 90)
+                .SetImageAcceptedSize(width, height)
                 .SetAdCount(3)
                 .SetOrientation(AdOrientation.Horizontal)
                 .Build();
